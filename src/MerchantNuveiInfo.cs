@@ -25,10 +25,7 @@ namespace QuadeRio.Shared
         [Display(Name = "Nuvei Terminal Secret")]
         public string TerminalSecret { get; set; }
 
-        /// <summary>
-        /// The display name reads "Company Name" but the property is the Nuvei card-active flag.
-        /// </summary>
-        [Display(Name = "Company Name")]
+        [Display(Name = "Nuvei CC Active")]
         public bool NuveiCCActive { get; set; }
 
         [Display(Name = "Nuvei ACH Active")]
