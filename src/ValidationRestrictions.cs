@@ -38,7 +38,7 @@ namespace QuadeRio.Shared
                 var avsTypeValue = avsTypeProperty.GetValue(validationContext.ObjectInstance);
 
                 // Comparison is on ToString and is case-sensitive, so "full" does not match.
-                if(avsTypeValue.ToString() == "Full")
+                if(avsTypeValue?.ToString() == "Full")
                 {
                     // A null value or a whitespace-only string fails; a non-string value that is
                     // not null passes.
@@ -97,7 +97,7 @@ namespace QuadeRio.Shared
             {
                 var avsTypeValue = avsTypeProperty.GetValue(validationContext.ObjectInstance);
 
-                if (avsTypeValue.ToString() == "Full" || avsTypeValue.ToString() == "Mini")
+                if (avsTypeValue?.ToString() == "Full" || avsTypeValue?.ToString() == "Mini")
                 {
                     if (value == null)
                     {

@@ -59,6 +59,7 @@ namespace QuadeRio.Shared.Tests
                 "Last Name is required", "Phone is required", "State / Region is required" }, Errors(Billing("Full")));
             Assert.Equal(new[] { "Address is required" }, Errors(Billing("Mini")));
             Assert.Empty(Errors(Billing("None")));
+            Assert.Empty(Errors(Billing(null)));
 
             var blank = Billing("Mini");
             blank.billToAddress1 = "   ";
