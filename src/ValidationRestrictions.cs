@@ -31,7 +31,7 @@ namespace QuadeRio.Shared
 
             if (avsTypeProperty == null)
             {
-                return new ValidationResult(String.Format("Could not find AVS Type"));
+                return new ValidationResult("Could not find AVS Type");
             }
             else
             {
@@ -91,7 +91,7 @@ namespace QuadeRio.Shared
 
             if (avsTypeProperty == null)
             {
-                return new ValidationResult(String.Format("Could not find AVS Type"));
+                return new ValidationResult("Could not find AVS Type");
             }
             else
             {
